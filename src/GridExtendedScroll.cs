@@ -145,12 +145,23 @@ namespace ExtendedGrid
 			}
 		}
 
+		/// <summary>
+		/// Builds the grid above the strip of scroll buttons.
+		/// </summary>
+		public GridExtendedScroll()
+		{
+			// This call is required by the Windows.Forms Form Designer.
+			InitializeComponent();
+		}
+
 		private void gridControl_RowsInserted(object sender, Syncfusion.Windows.Forms.Grid.GridRangeInsertedEventArgs e)
 		{
+			UpdateScrollButtons();
 		}
 
 		private void gridControl_RowsRemoved(object sender, Syncfusion.Windows.Forms.Grid.GridRangeRemovedEventArgs e)
 		{
+			UpdateScrollButtons();
 		}
 
 		#region Public Methods
@@ -321,7 +332,11 @@ namespace ExtendedGrid
 			this.gridControl.Text = "gridControl1";
 			this.gridControl.VerticalThumbTrack = true;
 			this.gridControl.VScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Enabled;
-
+			this.gridControl.TopRowChanged += new Syncfusion.Windows.Forms.Grid.GridRowColIndexChangedEventHandler(this.gridControl_TopRowChanged);
+			this.gridControl.RowsInserted += new Syncfusion.Windows.Forms.Grid.GridRangeInsertedEventHandler(this.gridControl_RowsInserted);
+			this.gridControl.RowsRemoved += new Syncfusion.Windows.Forms.Grid.GridRangeRemovedEventHandler(this.gridControl_RowsRemoved);
+			this.gridControl.Resize += new System.EventHandler(this.gridControl_Resize);
+			this.gridControl.Paint += new System.Windows.Forms.PaintEventHandler(this.gridControl_Paint);
 			// 
 			// GridExtendedScroll
 			// 
