@@ -72,6 +72,9 @@ namespace ExtendedGrid
 							btnScrollUp.Width = value.Width;
 						// Two buttons side by side: 40 wide each gives an 80-wide container.
 						this.panelSmallButtonContainer.Width = 2 * value.Width;
+						// The up button is anchored right, so the container's change has moved it
+						// too; it is put back beside the down button.
+						btnScrollUp.Left = value.Width;
 					}
 
 					this.Refresh();

@@ -57,11 +57,16 @@ namespace ExtendedGrid
 		private bool m_IsPushed = false;
 
 		/// <summary>
+		/// The arrow's font, shared by every button so that none allocates its own.
+		/// </summary>
+		private static readonly System.Drawing.Font m_ArrowFont = new System.Drawing.Font("Arial",16);
+
+		/// <summary>
 		/// The arrow is drawn as text, so this font sets its size.
 		/// </summary>
 		public ScrollButton()
 		{
-			this.Font = new System.Drawing.Font("Arial",16);
+			this.Font = m_ArrowFont;
 		}
 
 		/// <summary>

@@ -114,9 +114,11 @@ namespace ExtendedGrid.Tests
 		[Fact]
 		public void ScrollButtonSizeSizesTheButtonsTheStripAndTheContainer()
 		{
+			// With both buttons showing, ▲ stays beside ▼.
+			this.Click("btnScrollDown", 1);
 			this.m_Scroll.ScrollButtonSize = new Size(30, 50);
 			Assert.Equal(new Size(30, 50), this.Find("btnScrollDown").Size);
-			Assert.Equal(new Size(30, 50), this.Find("btnScrollUp").Size);
+			Assert.Equal(new Rectangle(30, 0, 30, 50), this.Find("btnScrollUp").Bounds);
 			Assert.Equal(50, this.Find("panelScrollButtons").Height);
 			Assert.Equal(new Size(60, 50), this.Find("panelSmallButtonContainer").Size);
 		}
