@@ -101,7 +101,7 @@ namespace ExtendedGrid
 				{
 					// Positions use the container width at the time of this call; a later width
 					// change in ScrollButtonSize does not realign it.
-					int width, containerWidth, panelWidth;
+					int containerWidth, panelWidth;
 				
 					// Cache widths for better performance.
 					containerWidth = this.panelSmallButtonContainer.Width;
@@ -112,8 +112,7 @@ namespace ExtendedGrid
 					switch(this.ScrollButtonsAlignment)
 					{
 						case HorizontalAlignment.Center :
-							width = panelWidth;
-							this.panelSmallButtonContainer.Left = (width - containerWidth) / 2;
+							this.panelSmallButtonContainer.Left = (panelWidth - containerWidth) / 2;
 							this.panelSmallButtonContainer.Anchor = AnchorStyles.Top;
 							break;
 
